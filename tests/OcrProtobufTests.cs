@@ -6,6 +6,8 @@ using OcrProtobuf;
 using Xunit;
 
 public class OcrProtobufTests {
+  const string RequestHex = "10011A0A0A05612E706E670A0162";
+
   // Writes each (field number, value) tag by tag, not through the message classes.
   static ByteString Write(params (int Field, object Value)[] fields) {
     var stream = new MemoryStream();
@@ -28,8 +30,9 @@ public class OcrProtobufTests {
   [Fact]
   public void RequestEncodesToProtobufBytes() {
     var request = new OcrRequest { TaskId = 1, PicPath = new() { PicPath = { "a.png", "b" } } };
-    Assert.Equal("10011A0A0A05612E706E670A0162", Convert.ToHexString(request.ToByteArray()));
-    Assert.Equal(request, OcrRequest.Parser.ParseFrom(request.ToByteArray()));
+    var bytes = request.ToByteArray();
+    Assert.Equal(RequestHex, Convert.ToHexString(bytes));
+    Assert.Equal(request, OcrRequest.Parser.ParseFrom(bytes));
   }
 
   [Fact]
@@ -50,6 +53,6 @@ public class OcrProtobufTests {
 
   [Fact]
   public void TruncatedBytesThrow() {
-    Assert.Throws<InvalidProtocolBufferException>(() => OcrRequest.Parser.ParseFrom(Convert.FromHexString("10011A0A0A05612E706E670A01")));
+    Assert.Throws<InvalidProtocolBufferException>(() => OcrRequest.Parser.ParseFrom(Convert.FromHexString(RequestHex)[..^1]));
   }
 }

@@ -91,12 +91,7 @@ public abstract class OcrMessage<T> : pb::IMessage<T> where T : OcrMessage<T>, n
     if (other != null) MergeFrom(new pb::CodedInputStream(other.ToByteArray()));
   }
 
-  public T Clone() {
-    var clone = new T();
-    clone.MergeFrom((T) this);
-    return clone;
-  }
-
+  public T Clone() => Parser.ParseFrom(this.ToByteArray());
   public bool Equals(T other) => other != null && this.ToByteString().Equals(other.ToByteString());
   public override bool Equals(object other) => Equals(other as T);
   public override int GetHashCode() => this.ToByteString().GetHashCode();
