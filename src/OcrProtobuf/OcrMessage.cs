@@ -88,7 +88,7 @@ public abstract class OcrMessage<T> : pb::IMessage<T> where T : OcrMessage<T>, n
 
   /// <summary>Merges as protobuf does: the other message's bytes are parsed into this one.</summary>
   public void MergeFrom(T other) {
-    if (other != null) MergeFrom(new pb::CodedInputStream(other.ToByteArray()));
+    if (other != null) this.MergeFrom(other.ToByteString());
   }
 
   public T Clone() => Parser.ParseFrom(this.ToByteArray());
